@@ -1,13 +1,10 @@
 // Stand-in for the runtime that the actions are written against, which is not to be had:
-// only the members that the actions use.
+// only what the actions use.
 using System;
 using System.Linq;
 
 namespace VALRELIO.Runtime.WebUI.Controllers
 {
-    /// <summary>
-    /// Base of the page controllers; nothing of it is called.
-    /// </summary>
     public class PageUIController
     {
     }
@@ -15,9 +12,6 @@ namespace VALRELIO.Runtime.WebUI.Controllers
 
 namespace VALRELIO.Runtime.Biz.Service
 {
-    /// <summary>
-    /// Marks a back-end service interface that ServiceFactory can serve.
-    /// </summary>
     public interface IStronglyTypedService
     {
     }
