@@ -23,7 +23,7 @@ namespace VALRELIO.Org.CommonlyUsedDept.Action
                 resultValue = getService<ICommonlyUsedDeptService>().AddDailyDep(userId, appId, depId, sortNo, paltForm);
                 // The sort number is read back from the backend using the returned record id, so
                 // the caller receives the stored value rather than the one it passed in.
-                sortNo = getService<ICommonlyUsedDeptService>().GetUsedDeptSortNo((Int64)resultValue);
+                sortNo = getService<ICommonlyUsedDeptService>().GetUsedDeptSortNo(resultValue);
                 return resultValue;
             }
             catch (Exception ex)
